@@ -152,6 +152,19 @@ namespace _zenvoZa.WebClasses
     }
     #endregion
 
+    public class PiAmountDetails
+    {
+        [JsonProperty("tip")]
+        public PiTip tip { get; set; }
+    }
+
+    /// <summary>
+    /// Deriving from Dictionary keeps every metadata key/value pair as it arrives.
+    /// </summary>
+    public class PiMetadata : Dictionary<string, string>
+    {
+    }
+
     #region PaymentIntentResponse
 
     /// <summary>
